@@ -1,0 +1,302 @@
+using mywebproject.Models;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace mywebproject.Controllers
+{
+    public class HomeController : Controller
+    {
+
+        //
+        // GET: /Home/
+
+        Database1Entities9 add = new Database1Entities9();
+
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+
+
+
+
+        public ActionResult Logout()
+        {
+            return RedirectToAction("Index", "Login");
+        }
+
+        public ActionResult examples()
+        {
+            return View();
+        }
+
+        //method to insert data in database
+        public ActionResult ADD(HttpPostedFileBase file)
+
+        {
+            string path1;
+
+            // insertion operation
+            Database1Entities9 Nv = new Database1Entities9();
+
+            var result = Nv.Resumes;
+
+            Resume RS = new Resume();
+
+            RS.Nic = Request["nic1"];
+            
+            RS.Experience = Request["e1"];
+            RS.Skills = Request["skill1"];
+           
+
+            RS.Bachulars = Request["b1"];
+            RS.Masters = Request["m1"];
+          
+
+            RS.Education = Request["edu"];
+            RS.Cgpa = Request["cgpa"];
+            RS.Company = Request["comp"];
+            RS.Func_Area = Request["f_a"];
+           
+            RS.First_name = Request["f_n"];
+            RS.Last_name = Request["l_n"];
+            RS.Email = Request["e"];
+            RS.Mobile = Request["m"];
+            RS.Address = Request["ad1"];
+            RS.Resume_title= Request["r"];
+            RS.country = Request["count"];
+
+            for (int i = 0; i < Request.Files.Count; i++)
+            {
+                path1 = Path.GetFileName(file.FileName);
+                string path = Server.MapPath("~\\Files\\" + path1);
+                RS.file = path1;
+                file.SaveAs(path);
+            }
+
+            Nv.Resumes.Add(RS);
+            Nv.SaveChanges(); 
+            return RedirectToAction("HomeCustomer", "Login");
+        }
+
+
+        public ActionResult anotherpage()
+        {
+            Database1Entities9 db1 = new Database1Entities9();
+            var re = db1.Resumes;
+            ViewBag.X = re.ToList();
+            return View();
+        }
+
+        public ActionResult Search()
+        {
+            return View("Search");
+        }
+
+        public ActionResult signin()
+        {
+            return View();
+        }
+
+        public ActionResult Viewcomments()
+        {
+            var re = add.Tables;
+            Table T = new Table();
+            ViewBag.X = re.ToList();            // show all comments on page
+            return View();
+
+           
+        }
+
+        public ActionResult comments()
+        {
+            return View();
+           
+        }
+
+
+        //method to insert data in database
+        public ActionResult c1()
+        {
+            // insertion operation
+            Database1Entities9 Nv = new Database1Entities9();
+
+            var result = Nv.Tables;
+
+
+            Table MS = new Table();
+            MS.User_Name = Request["uname"];
+            MS.Comment = Request["com"];
+            Nv.Tables.Add(MS);
+            Nv.SaveChanges();
+            return RedirectToAction("HomeCustomer", "Login");
+        }
+
+
+
+
+
+        public ActionResult signup()
+        {
+            return View();
+        }
+
+        //method to insert data in database
+        public ActionResult signup1()
+        {
+            // insertion operation
+            Database1Entities9 Nv = new Database1Entities9();
+
+            var result = Nv.UserSigns;
+
+
+            UserSign MS = new UserSign();
+            MS.First_Name = Request["fname"];
+            MS.dob = Request["d"];
+            MS.Email = Request["email"];
+            MS.Password = Request["pass"];
+            MS.Country = Request["country"];
+            MS.City = Request["city"];
+            MS.Mobile = Request["mob"];
+
+            
+            Nv.UserSigns.Add(MS);
+            Nv.SaveChanges();
+            return RedirectToAction("index");
+        } // signup database add end
+
+
+        public JsonResult CheckUserName()
+        {
+            string name = Request["email"];
+            List<mywebproject.Models.UserSign> ab = add.UserSigns.ToList();
+            foreach (var item in ab)
+            {
+                if (item.Email.Equals(name))
+                {
+                    return Json(true, JsonRequestBehavior.AllowGet);
+                }
+            }
+            return Json(false, JsonRequestBehavior.AllowGet);
+
+        }
+
+        public ActionResult updateResume()
+        {
+            return View();
+        }
+
+        public ActionResult EditResume()
+        {
+            Database1Entities9 db = new Database1Entities9();
+            int k1 = Convert.ToInt32(Request["idd"]);
+            Resume result = db.Resumes.FirstOrDefault(x => x.res_Id == k1);
+            ViewBag.X = result;
+            
+            if (result == null)
+            {
+                return HttpNotFound();
+            }
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult EditResume1(int idd)
+        {
+            Resume Res = add.Resumes.First(x => x.res_Id == idd);
+
+             Res.Resume_title = Request["r"];
+
+
+            Res.Nic = Request["nic1"];
+            Res.country = Request["count"];
+            Res.First_name = Request["f_n"];
+            Res.Last_name = Request["l_n"];
+            Res.Email = Request["e"];
+            Res.Mobile = Request["m"];
+            Res.Experience = Request["e1"];
+            Res.Skills = Request["skill1"];
+            Res.Company = Request["comp"];
+            Res.Func_Area = Request["f_a"];
+
+            add.SaveChanges();
+            return RedirectToAction("ViewResume", "ViewResume");
+        }
+       
+
+
+
+
+        public ActionResult Gallery()
+        {
+            
+          ViewBag.X = add.Products.ToList();
+            return View();
+        }
+
+        public ActionResult ViewResume()
+        {
+            Database1Entities9 db = new Database1Entities9();
+            var re = db.Resumes;
+            ViewBag.X = re.ToList();                                
+            return View();  }
+        //method to delete resume     
+
+
+        public ActionResult DeleteItem1()
+        {
+            int k = Convert.ToInt32(Request["idd"]);
+            Database1Entities9 Nv = new Database1Entities9();
+            Resume MS = Nv.Resumes.Where(x => x.res_Id == k).SingleOrDefault();
+            Nv.Resumes.Remove(MS);
+            Nv.SaveChanges();
+            return RedirectToAction("HomeCustomer", "Login");
+        }
+
+
+        public ActionResult DeleteItem2(int id)
+        {
+            Database1Entities9 db = new Database1Entities9();
+            var result1 = db.Resumes;
+            Resume D = result1.First(x => x.res_Id == id);
+            db.Resumes.Remove(D);
+            db.SaveChanges();
+            return RedirectToAction("Index", "home");
+        }
+
+        public ActionResult DelItem()
+        {
+            return View();
+        }
+
+        public ActionResult JobApplication()
+        {
+            Database1Entities9 db = new Database1Entities9();
+            var re1 = db.Products;
+            ViewBag.X = re1.ToList();
+            return View();
+        }
+        //method for contact
+        public ActionResult Contact()
+        {
+            object email = Session["email"];
+            if (email != null)
+            {
+                return View();
+            }
+            return RedirectToAction("signin","Login");
+            
+        }
+
+        public ActionResult About_us()
+        {
+            return View();
+        }
+
+    }
+}
