@@ -3,7 +3,7 @@ using System.Web;
 
 namespace mywebproject.Models
 {
-    public class EmpSign1
+    public class EmpSign
     {
         public int Eid { get; set; }
 

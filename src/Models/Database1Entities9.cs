@@ -3,13 +3,13 @@ namespace mywebproject.Models
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     
-    public class Database1Entities5 : DbContext
+    public class Database1Entities9 : DbContext
     {
         /// <summary>
         /// Resolves the connection string by name from the application config.
         /// </summary>
-        public Database1Entities5()
-            : base("name=Database1Entities5")
+        public Database1Entities9()
+            : base("name=Database1Entities9")
         {
         }
 
@@ -25,5 +25,7 @@ namespace mywebproject.Models
         public DbSet<EmpSign> EmpSigns { get; set; }
         public DbSet<Resume> Resumes { get; set; }
         public DbSet<UserSign> UserSigns { get; set; }
+        public DbSet<Table> Tables { get; set; }
+        public DbSet<Product> Products { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+namespace mywebproject.Models
+{
+    public class Company
+    {
+        public int Cid { get; set; }
+    }
+}

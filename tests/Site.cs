@@ -1,0 +1,37 @@
+using System.Diagnostics;
+using System.Net;
+
+namespace Tests;
+
+/// <summary>A visitor of the site that start.sh serves, with its own cookies; and the site's database, for rows no page creates.</summary>
+public class Site
+{
+    public static readonly string Unique = DateTime.UtcNow.Ticks.ToString();
+    private static readonly string Root = $"http://127.0.0.1:{Environment.GetEnvironmentVariable("PORT") ?? "8080"}";
+    private readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
+
+    public async Task<HttpResponseMessage> Get(string path) => await client.GetAsync(Root + path);
+
+    public async Task<string> Page(string path)
+    {
+        var response = await Get(path);
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        return await response.Content.ReadAsStringAsync();
+    }
+
+    public async Task<HttpResponseMessage> Post(string path, params (string Name, string Value)[] fields) =>
+        await client.PostAsync(Root + path, new FormUrlEncodedContent(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))));
+
+    public async Task<HttpResponseMessage> Send(string path, HttpContent content) => await client.PostAsync(Root + path, content);
+
+    /// <summary>Where a response redirects to.</summary>
+    public static string Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString;
+
+    public static string Sql(string statement)
+    {
+        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", [Environment.GetEnvironmentVariable("SITE_DB"), statement]) { RedirectStandardOutput = true });
+        var output = sqlite.StandardOutput.ReadToEnd();
+        sqlite.WaitForExit();
+        return output;
+    }
+}
