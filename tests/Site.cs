@@ -6,7 +6,7 @@ namespace Tests;
 /// <summary>A visitor of the site that start.sh serves, with its own cookies; and the site's database, for rows no page creates.</summary>
 public class Site
 {
-    public static readonly string Unique = DateTime.UtcNow.Ticks.ToString();
+    public static string Unique => Guid.NewGuid().ToString("N")[..12];
     private static readonly string Root = $"http://127.0.0.1:{Environment.GetEnvironmentVariable("PORT") ?? "8080"}";
     private readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
 

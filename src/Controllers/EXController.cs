@@ -38,6 +38,7 @@ namespace mywebproject.Controllers
             MS.dob = Request["d"];
             MS.Email = Request["email"];
             MS.Password = Request["pass"];
+            MS.Confirm__Password = Request["cpass"];
             MS.City = Request["city"];
             db.EmpSigns.Add(MS);
             db.SaveChanges();
@@ -72,7 +73,7 @@ namespace mywebproject.Controllers
         }
         public ActionResult Logout()
         {
-            return RedirectToAction("Index", "Login");
+            return RedirectToAction("signinE", "Login");
         }
 
     }

@@ -27,7 +27,9 @@ namespace mywebproject.Controllers
 
         public ActionResult Logout()
         {
-            return RedirectToAction("Index", "Login");
+            DetailController.isLogin = false;
+            Session.Abandon();
+            return RedirectToAction("signin", "Login");
         }
 
         public ActionResult examples()

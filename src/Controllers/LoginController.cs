@@ -36,6 +36,8 @@ namespace mywebproject.Controllers
             bool s = repo.userLogin(t, f);
             if (s==true)
             {
+                Session["email"] = t;
+                DetailController.isLogin = true;
                 return RedirectToAction("HomeCustomer", "Login");
             }
             else
