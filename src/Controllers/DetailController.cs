@@ -40,7 +40,7 @@ namespace mywebproject.Controllers
         public ActionResult Index1(string category)
         {
 
-            return View(this.obj.index(category));
+            return View(this.obj.index1(category));
 
         }
     }

@@ -76,7 +76,7 @@ namespace mywebproject.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 path1 = Path.GetFileName(file.FileName);
-                string path = Server.MapPath("~\\Files\\" + path1);
+                string path = Server.MapPath("~/Files/" + path1);
                 RS.file = path1;
                 file.SaveAs(path);
             }
@@ -227,7 +227,7 @@ namespace mywebproject.Controllers
             Res.Func_Area = Request["f_a"];
 
             add.SaveChanges();
-            return RedirectToAction("ViewResume", "ViewResume");
+            return RedirectToAction("ViewResume");
         }
        
 

@@ -31,7 +31,7 @@ namespace mywebproject.Models
         {
             using (Database1Entities9 db = new Database1Entities9())
             {
-                Resume car = db.Resumes.Find(tittle);
+                Resume car = db.Resumes.Find(Convert.ToInt32(tittle));
                 return car;
             }
         }
