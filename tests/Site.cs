@@ -27,11 +27,10 @@ public class Site
     /// <summary>Where a response redirects to.</summary>
     public static string Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString;
 
-    public static string Sql(string statement)
+    /// <summary>Runs a statement on the site's database, its values bound to @p0, @p1...</summary>
+    public static void Sql(string statement, params string[] values)
     {
-        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", [Environment.GetEnvironmentVariable("SITE_DB"), statement]) { RedirectStandardOutput = true });
-        var output = sqlite.StandardOutput.ReadToEnd();
-        sqlite.WaitForExit();
-        return output;
+        var arguments = values.Select((value, i) => $".parameter set @p{i} \"'{value}'\"").Prepend(".timeout 10000").Prepend(Environment.GetEnvironmentVariable("SITE_DB"));
+        Process.Start("sqlite3", arguments.Append(statement)).WaitForExit();
     }
 }
