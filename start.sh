@@ -5,12 +5,12 @@
 set -e
 cd "$(dirname "$0")"
 export PORT=${PORT:-8080} SITE_DB=$PWD/src/App_Data/Database1.sqlite
-run=/tmp/mywebproject-$PORT
+run=/tmp/mywebproject-$PORT fastcgi=$((PORT + 1))
 dotnet build src/mywebproject.csproj
 [ -f "$SITE_DB" ] || sqlite3 "$SITE_DB" < src/App_Data/schema.sql
 mkdir -p "$run" && chmod 777 "$run"
-sed "s|@RUN@|$run|; s|@PORT@|$PORT|; s|@ROOT@|$PWD/src|; s|@FASTCGI@|$((PORT + 1))|" nginx.conf > "$run/nginx.conf"
-fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:$((PORT + 1)) &
+sed "s|@RUN@|$run|; s|@PORT@|$PORT|; s|@ROOT@|$PWD/src|; s|@FASTCGI@|$fastcgi|" nginx.conf > "$run/nginx.conf"
+fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:$fastcgi &
 trap "kill $!; nginx -c $run/nginx.conf -s stop" EXIT
 nginx -c "$run/nginx.conf"
 echo "serving http://127.0.0.1:$PORT/"

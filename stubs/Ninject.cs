@@ -50,7 +50,7 @@ namespace Ninject
 
         public IEnumerable<object> GetAll(Type service)
         {
-            return Bindings.ContainsKey(service) ? new[] { TryGet(service) } : Enumerable.Empty<object>();
+            return Bindings.TryGetValue(service, out var make) ? new[] { make() } : Enumerable.Empty<object>();
         }
 
         internal object Build(Type type)

@@ -20,7 +20,7 @@ public class Site
     }
 
     public async Task<HttpResponseMessage> Post(string path, params (string Name, string Value)[] fields) =>
-        await client.PostAsync(Root + path, new FormUrlEncodedContent(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))));
+        await Send(path, new FormUrlEncodedContent(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))));
 
     public async Task<HttpResponseMessage> Send(string path, HttpContent content) => await client.PostAsync(Root + path, content);
 
