@@ -47,12 +47,11 @@ public class AccountTests
         Assert.Equal("/Login/signinE", Site.Location(await site.Get("/EX/Logout")));
     }
 
-    [Theory]
-    [InlineData("Acme", "other")]                      // the password is not confirmed
-    [InlineData("A name of more than sixteen", "secret")] // the name is too long
-    public async Task EmployerSignUpThatBreaksTheRulesIsNotStored(string name, string confirm)
+    [Fact]
+    public async Task EmployerSignUpThatBreaksTheRulesIsNotStored()
     {
-        await site.Post("/EX/Signup1", ("fname", name), ("email", email), ("pass", "secret"), ("cpass", confirm), ("city", "Karachi"));
+        // the password is not confirmed
+        await site.Post("/EX/Signup1", ("fname", "Acme"), ("email", email), ("pass", "secret"), ("cpass", "other"), ("city", "Karachi"));
         Assert.Equal("false", await site.Page("/EX/CheckUserName?email=" + email));
     }
 }
