@@ -20,14 +20,15 @@ public class AccountTests
 
         Assert.Equal("/Login/signin", await SignIn("wrong"));
         Assert.Equal("/Login/HomeCustomer", await SignIn("secret"));
+        Assert.DoesNotContain("secret", Site.Sql("select Password from UserSign where Email = @p0", email));
+        Assert.Contains((await new Site().Get("/Detail/Index")).Headers.GetValues("Set-Cookie"), cookie => cookie == "login=False; path=/");
     }
 
     [Fact]
     public async Task ContactNeedsSignInUntilLogout()
     {
-        await site.Post("/Home/signup1", ("fname", "Bob"), ("email", email), ("pass", "secret"));
         Assert.Equal("/Login/signin", Site.Location(await site.Get("/Home/Contact")));
-        await SignIn("secret");
+        await site.SignIn();
         Assert.Contains("<h2>Contact</h2>", await site.Page("/Home/Contact"));
         Assert.Equal("/Login/signin", Site.Location(await site.Get("/Home/Logout")));
         Assert.Equal("/Login/signin", Site.Location(await site.Get("/Home/Contact")));
@@ -41,10 +42,14 @@ public class AccountTests
             ("pass", "secret"), ("cpass", "secret"), ("city", "Karachi"));
         Assert.Equal("/EX", Site.Location(signUp));
         Assert.Equal("true", await site.Page("/EX/CheckUserName?email=" + email));
+        Assert.DoesNotContain("secret", Site.Sql("select Password from EmpSign where Email = @p0", email));
+        Assert.Equal("/Login/signinE", Site.Location(await site.Get("/EX")));
 
         Assert.Equal("/Login/signinE", Site.Location(await site.Post("/Login/AdminLogin", ("Email", email), ("Password", "wrong"))));
         Assert.Equal("/EX", Site.Location(await site.Post("/Login/AdminLogin", ("Email", email), ("Password", "secret"))));
+        await site.Page("/EX");
         Assert.Equal("/Login/signinE", Site.Location(await site.Get("/EX/Logout")));
+        Assert.Equal("/Login/signinE", Site.Location(await site.Get("/EX")));
     }
 
     [Fact]

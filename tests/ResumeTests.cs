@@ -8,30 +8,32 @@ public class ResumeTests
     private readonly string title = "Title" + Site.Unique;
     private readonly string firstName = "Name" + Site.Unique;
 
-    private async Task<string> AddResume(string file = "cv.txt")
+    private async Task<string> AddResume(string content = "my resume")
     {
         var form = new MultipartFormDataContent
         {
             { new StringContent(title), "r" }, { new StringContent(firstName), "f_n" }, { new StringContent("Lee"), "l_n" },
-            { new StringContent("C#"), "skill1" }, { new StringContent("my resume"), "file", file },
+            { new StringContent("C#"), "skill1" }, { new StringContent(content), "file", "cv.txt" },
         };
         Assert.Equal("/Login/HomeCustomer", Site.Location(await site.Send("/Home/ADD", form)));
-        return Regex.Match(await site.Page("/Home/ViewResume"), $@"tittle=(\d+)"">{title}<").Groups[1].Value;
+        return Regex.Matches(await site.Page("/Home/ViewResume"), $@"tittle=(\d+)"">{title}<").Last().Groups[1].Value;
     }
 
     [Fact]
-    public async Task AddedResumeIsListedWithItsFile()
+    public async Task AddedResumeIsListedWithItsOwnFile()
     {
-        var file = $"cv{Site.Unique}.txt";
-        Assert.NotEqual("", await AddResume(file));
+        var id = await AddResume("first");
+        await AddResume("second");
         Assert.Contains(title, await site.Page("/Home/anotherpage"));
-        Assert.Equal("my resume", await site.Page("/Files/" + file));
+        var file = Regex.Match(await site.Page("/Detail/D1?tittle=" + id), @"\w*cv\.txt").Value;
+        Assert.Equal("first", await site.Page("/Files/" + file));
     }
 
     [Fact]
     public async Task EditedResumeIsSavedAndAnUnknownOneIsNotFound()
     {
         var id = await AddResume();
+        await site.SignIn();
         Assert.Contains($"value=\"{firstName}\"", await site.Page("/Home/EditResume?idd=" + id));
         var save = await site.Post("/Home/EditResume1", ("idd", id), ("r", "New" + title), ("f_n", firstName));
         Assert.Equal("/Home/ViewResume", Site.Location(save));
@@ -42,7 +44,10 @@ public class ResumeTests
     [Fact]
     public async Task ResumeIsDeletedBothWays()
     {
-        Assert.Equal("/Login/HomeCustomer", Site.Location(await site.Get("/Home/DeleteItem1?idd=" + await AddResume())));
+        var id = await AddResume();
+        Assert.Equal("/Login/signin", Site.Location(await site.Get("/Home/DeleteItem2/" + id)));
+        await site.SignIn();
+        Assert.Equal("/Login/HomeCustomer", Site.Location(await site.Get("/Home/DeleteItem1?idd=" + id)));
         Assert.Equal("/", Site.Location(await site.Get("/Home/DeleteItem2/" + await AddResume())));
         Assert.DoesNotContain(title, await site.Page("/Home/ViewResume"));
     }

@@ -24,13 +24,21 @@ public class Site
 
     public async Task<HttpResponseMessage> Send(string path, HttpContent content) => await client.PostAsync(Root + path, content);
 
+    /// <summary>Signs a new job seeker up and in.</summary>
+    public async Task SignIn()
+    {
+        var email = $"user{Unique}@example.org";
+        await Post("/Home/signup1", ("email", email), ("pass", "secret"));
+        await Post("/Login/UserLogin", ("Email", email), ("Password", "secret"));
+    }
+
     /// <summary>Where a response redirects to.</summary>
     public static string Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString;
 
-    /// <summary>Runs a statement on the site's database, its values bound to @p0, @p1...</summary>
-    public static void Sql(string statement, params string[] values)
+    /// <summary>Runs a statement on the site's database, its values bound to @p0, @p1...; gives what it prints.</summary>
+    public static string Sql(string statement, params string[] values)
     {
         var arguments = values.Select((value, i) => $".parameter set @p{i} \"'{value}'\"").Prepend(".timeout 10000").Prepend(Environment.GetEnvironmentVariable("SITE_DB"));
-        Process.Start("sqlite3", arguments.Append(statement)).WaitForExit();
+        return Process.Start(new ProcessStartInfo("sqlite3", arguments.Append(statement)) { RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
     }
 }

@@ -15,7 +15,11 @@ namespace mywebproject.Controllers
             this.obj = i;
         }
 
-        public  static bool isLogin;
+        public  static bool isLogin
+        {
+            get { return Equals(System.Web.HttpContext.Current.Session["isLogin"], true); }
+            set { System.Web.HttpContext.Current.Session["isLogin"] = value; }
+        }
         public ActionResult Details()
         {
             string model = Request["tittle"];       

@@ -1,8 +1,10 @@
 using mywebproject.Models;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 
 namespace mywebproject.Controllers
@@ -15,12 +17,14 @@ namespace mywebproject.Controllers
         Database1Entities9 add = new Database1Entities9();
         public ActionResult Index()
         {
+            if (Session["admin"] == null) return RedirectToAction("signinE", "Login");
 
             return View();
         }
 
         public ActionResult apage()
         {
+            if (Session["admin"] == null) return RedirectToAction("signinE", "Login");
             return View();
         }
         public ActionResult Signup()
@@ -40,6 +44,9 @@ namespace mywebproject.Controllers
             MS.Password = Request["pass"];
             MS.Confirm__Password = Request["cpass"];
             MS.City = Request["city"];
+            Validator.ValidateObject(MS, new ValidationContext(MS), true);
+            MS.Password = Crypto.HashPassword(MS.Password);
+            db.Configuration.ValidateOnSaveEnabled = false;
             db.EmpSigns.Add(MS);
             db.SaveChanges();
             return RedirectToAction("index");
@@ -63,6 +70,7 @@ namespace mywebproject.Controllers
 
         public ActionResult post()
         {
+            if (Session["admin"] == null) return RedirectToAction("signinE", "Login");
             return View();
         }
 
@@ -73,7 +81,14 @@ namespace mywebproject.Controllers
         }
         public ActionResult Logout()
         {
+            Session.Abandon();
             return RedirectToAction("signinE", "Login");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) add.Dispose();
+            base.Dispose(disposing);
         }
 
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 
 namespace mywebproject.Controllers
@@ -75,7 +76,10 @@ namespace mywebproject.Controllers
 
             for (int i = 0; i < Request.Files.Count; i++)
             {
-                path1 = Path.GetFileName(file.FileName);
+                file = Request.Files[i];
+                path1 = Guid.NewGuid().ToString("N") + "_" + Path.GetFileName(file.FileName);
+                if (!new[] { ".pdf", ".doc", ".docx", ".odt", ".rtf", ".txt" }.Contains(Path.GetExtension(path1).ToLower()))
+                    return new HttpStatusCodeResult(415);
                 string path = Server.MapPath("~/Files/" + path1);
                 RS.file = path1;
                 file.SaveAs(path);
@@ -161,7 +165,7 @@ namespace mywebproject.Controllers
             MS.First_Name = Request["fname"];
             MS.dob = Request["d"];
             MS.Email = Request["email"];
-            MS.Password = Request["pass"];
+            MS.Password = Crypto.HashPassword(Request["pass"]);
             MS.Country = Request["country"];
             MS.City = Request["city"];
             MS.Mobile = Request["mob"];
@@ -195,6 +199,7 @@ namespace mywebproject.Controllers
 
         public ActionResult EditResume()
         {
+            if (Session["email"] == null) return RedirectToAction("signin", "Login");
             Database1Entities9 db = new Database1Entities9();
             int k1 = Convert.ToInt32(Request["idd"]);
             Resume result = db.Resumes.FirstOrDefault(x => x.res_Id == k1);
@@ -210,6 +215,7 @@ namespace mywebproject.Controllers
         [HttpPost]
         public ActionResult EditResume1(int idd)
         {
+            if (Session["email"] == null) return RedirectToAction("signin", "Login");
             Resume Res = add.Resumes.First(x => x.res_Id == idd);
 
              Res.Resume_title = Request["r"];
@@ -252,9 +258,11 @@ namespace mywebproject.Controllers
 
         public ActionResult DeleteItem1()
         {
+            if (Session["email"] == null) return RedirectToAction("signin", "Login");
             int k = Convert.ToInt32(Request["idd"]);
             Database1Entities9 Nv = new Database1Entities9();
             Resume MS = Nv.Resumes.Where(x => x.res_Id == k).SingleOrDefault();
+            if (MS == null) return HttpNotFound();
             Nv.Resumes.Remove(MS);
             Nv.SaveChanges();
             return RedirectToAction("HomeCustomer", "Login");
@@ -263,9 +271,11 @@ namespace mywebproject.Controllers
 
         public ActionResult DeleteItem2(int id)
         {
+            if (Session["email"] == null) return RedirectToAction("signin", "Login");
             Database1Entities9 db = new Database1Entities9();
             var result1 = db.Resumes;
-            Resume D = result1.First(x => x.res_Id == id);
+            Resume D = result1.FirstOrDefault(x => x.res_Id == id);
+            if (D == null) return HttpNotFound();
             db.Resumes.Remove(D);
             db.SaveChanges();
             return RedirectToAction("Index", "home");
@@ -298,6 +308,12 @@ namespace mywebproject.Controllers
         public ActionResult About_us()
         {
             return View();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) add.Dispose();
+            base.Dispose(disposing);
         }
 
     }

@@ -51,6 +51,7 @@ namespace mywebproject.Controllers
             bool s = repo.adminLogin(t, f);
             if (s == true)
             {
+                Session["admin"] = t;
                 return RedirectToAction("Index", "EX");
             }
             else

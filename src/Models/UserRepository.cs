@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 
 namespace mywebproject.Models
@@ -10,13 +11,13 @@ namespace mywebproject.Models
     {
         public bool userLogin(string Email, string Password)
         {
-            Database1Entities9 db = new Database1Entities9();
-            List<UserSign> l = db.UserSigns.ToList();
+            List<UserSign> l;
+            using (Database1Entities9 db = new Database1Entities9()) l = db.UserSigns.ToList();
 
             foreach (UserSign user in l)
             {
 
-                if (user.Email.Equals(Email) && user.Password.Equals(Password))
+                if (user.Email.Equals(Email) && Crypto.VerifyHashedPassword(user.Password, Password ?? ""))
                 {
                     return true;
                 }
@@ -28,13 +29,12 @@ namespace mywebproject.Models
 
         public bool adminLogin(string Email, string Password)
         {
-            Database1Entities9 db = new Database1Entities9();
-            
-            List<EmpSign> l = db.EmpSigns.ToList<EmpSign>();
+            List<EmpSign> l;
+            using (Database1Entities9 db = new Database1Entities9()) l = db.EmpSigns.ToList<EmpSign>();
             foreach (EmpSign user1 in l)
             {
 
-                if (user1.Email.Equals(Email) && user1.Password.Equals(Password))
+                if (user1.Email.Equals(Email) && Crypto.VerifyHashedPassword(user1.Password, Password ?? ""))
                 {
                     return true;
                 }
