@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.Helpers;
 using System.Web.Mvc;
@@ -79,7 +80,7 @@ namespace mywebproject.Controllers
                 file = Request.Files[i];
                 path1 = Guid.NewGuid().ToString("N") + "_" + Path.GetFileName(file.FileName);
                 if (!new[] { ".pdf", ".doc", ".docx", ".odt", ".rtf", ".txt" }.Contains(Path.GetExtension(path1).ToLower()))
-                    return new HttpStatusCodeResult(415);
+                    return new HttpStatusCodeResult(HttpStatusCode.UnsupportedMediaType);
                 string path = Server.MapPath("~/Files/" + path1);
                 RS.file = path1;
                 file.SaveAs(path);
