@@ -14,7 +14,7 @@ namespace mywebproject.Controllers
         //
         // GET: /EX/
 
-        Database1Entities9 add = new Database1Entities9();
+        Database1Entities9 database = new Database1Entities9();
         public ActionResult Index()
         {
             if (Session["admin"] == null) return RedirectToAction("signinE", "Login");
@@ -36,18 +36,17 @@ namespace mywebproject.Controllers
         public ActionResult Signup1()
         {
             Database1Entities9 db = new Database1Entities9();
-            var result = db.EmpSigns;
-            mywebproject.Models.EmpSign MS = new mywebproject.Models.EmpSign();
-            MS.First_Name = Request["fname"];
-            MS.dob = Request["d"];
-            MS.Email = Request["email"];
-            MS.Password = Request["pass"];
-            MS.Confirm__Password = Request["cpass"];
-            MS.City = Request["city"];
-            Validator.ValidateObject(MS, new ValidationContext(MS), true);
-            MS.Password = Crypto.HashPassword(MS.Password);
+            EmpSign employer = new EmpSign();
+            employer.First_Name = Request["fname"];
+            employer.dob = Request["d"];
+            employer.Email = Request["email"];
+            employer.Password = Request["pass"];
+            employer.Confirm__Password = Request["cpass"];
+            employer.City = Request["city"];
+            Validator.ValidateObject(employer, new ValidationContext(employer), true);
+            employer.Password = Crypto.HashPassword(employer.Password);
             db.Configuration.ValidateOnSaveEnabled = false;
-            db.EmpSigns.Add(MS);
+            db.EmpSigns.Add(employer);
             db.SaveChanges();
             return RedirectToAction("index");
         }
@@ -55,8 +54,8 @@ namespace mywebproject.Controllers
         public JsonResult CheckUserName()
         {
             string name = Request["email"];
-            List<mywebproject.Models.EmpSign> ab = add.EmpSigns.ToList();
-            foreach (var item in ab)
+            List<EmpSign> employers = database.EmpSigns.ToList();
+            foreach (var item in employers)
             {
                 if (item.Email.Equals(name))
                 {
@@ -87,7 +86,7 @@ namespace mywebproject.Controllers
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) add.Dispose();
+            if (disposing) database.Dispose();
             base.Dispose(disposing);
         }
 

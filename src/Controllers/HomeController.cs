@@ -16,7 +16,7 @@ namespace mywebproject.Controllers
         //
         // GET: /Home/
 
-        Database1Entities9 add = new Database1Entities9();
+        Database1Entities9 database = new Database1Entities9();
 
         public ActionResult Index()
         {
@@ -47,8 +47,6 @@ namespace mywebproject.Controllers
 
             // insertion operation
             Database1Entities9 Nv = new Database1Entities9();
-
-            var result = Nv.Resumes;
 
             Resume RS = new Resume();
 
@@ -94,9 +92,8 @@ namespace mywebproject.Controllers
 
         public ActionResult anotherpage()
         {
-            Database1Entities9 db1 = new Database1Entities9();
-            var re = db1.Resumes;
-            ViewBag.X = re.ToList();
+            Database1Entities9 db = new Database1Entities9();
+            ViewBag.X = db.Resumes.ToList();
             return View();
         }
 
@@ -112,9 +109,7 @@ namespace mywebproject.Controllers
 
         public ActionResult Viewcomments()
         {
-            var re = add.Tables;
-            Table T = new Table();
-            ViewBag.X = re.ToList();            // show all comments on page
+            ViewBag.X = database.Tables.ToList();            // show all comments on page
             return View();
 
            
@@ -133,13 +128,11 @@ namespace mywebproject.Controllers
             // insertion operation
             Database1Entities9 Nv = new Database1Entities9();
 
-            var result = Nv.Tables;
 
-
-            Table MS = new Table();
-            MS.User_Name = Request["uname"];
-            MS.Comment = Request["com"];
-            Nv.Tables.Add(MS);
+            Table comment = new Table();
+            comment.User_Name = Request["uname"];
+            comment.Comment = Request["com"];
+            Nv.Tables.Add(comment);
             Nv.SaveChanges();
             return RedirectToAction("HomeCustomer", "Login");
         }
@@ -158,8 +151,6 @@ namespace mywebproject.Controllers
         {
             // insertion operation
             Database1Entities9 Nv = new Database1Entities9();
-
-            var result = Nv.UserSigns;
 
 
             UserSign MS = new UserSign();
@@ -181,8 +172,8 @@ namespace mywebproject.Controllers
         public JsonResult CheckUserName()
         {
             string name = Request["email"];
-            List<mywebproject.Models.UserSign> ab = add.UserSigns.ToList();
-            foreach (var item in ab)
+            List<UserSign> users = database.UserSigns.ToList();
+            foreach (var item in users)
             {
                 if (item.Email.Equals(name))
                 {
@@ -202,8 +193,8 @@ namespace mywebproject.Controllers
         {
             if (Session["email"] == null) return RedirectToAction("signin", "Login");
             Database1Entities9 db = new Database1Entities9();
-            int k1 = Convert.ToInt32(Request["idd"]);
-            Resume result = db.Resumes.FirstOrDefault(x => x.res_Id == k1);
+            int id = Convert.ToInt32(Request["idd"]);
+            Resume result = db.Resumes.FirstOrDefault(x => x.res_Id == id);
             ViewBag.X = result;
             
             if (result == null)
@@ -217,7 +208,7 @@ namespace mywebproject.Controllers
         public ActionResult EditResume1(int idd)
         {
             if (Session["email"] == null) return RedirectToAction("signin", "Login");
-            Resume Res = add.Resumes.First(x => x.res_Id == idd);
+            Resume Res = database.Resumes.First(x => x.res_Id == idd);
 
              Res.Resume_title = Request["r"];
 
@@ -233,7 +224,7 @@ namespace mywebproject.Controllers
             Res.Company = Request["comp"];
             Res.Func_Area = Request["f_a"];
 
-            add.SaveChanges();
+            database.SaveChanges();
             return RedirectToAction("ViewResume");
         }
        
@@ -244,15 +235,14 @@ namespace mywebproject.Controllers
         public ActionResult Gallery()
         {
             
-          ViewBag.X = add.Products.ToList();
+          ViewBag.X = database.Products.ToList();
             return View();
         }
 
         public ActionResult ViewResume()
         {
             Database1Entities9 db = new Database1Entities9();
-            var re = db.Resumes;
-            ViewBag.X = re.ToList();                                
+            ViewBag.X = db.Resumes.ToList();                                
             return View();  }
         //method to delete resume     
 
@@ -260,11 +250,11 @@ namespace mywebproject.Controllers
         public ActionResult DeleteItem1()
         {
             if (Session["email"] == null) return RedirectToAction("signin", "Login");
-            int k = Convert.ToInt32(Request["idd"]);
+            int id = Convert.ToInt32(Request["idd"]);
             Database1Entities9 Nv = new Database1Entities9();
-            Resume MS = Nv.Resumes.Where(x => x.res_Id == k).SingleOrDefault();
-            if (MS == null) return HttpNotFound();
-            Nv.Resumes.Remove(MS);
+            Resume resume = Nv.Resumes.Where(x => x.res_Id == id).SingleOrDefault();
+            if (resume == null) return HttpNotFound();
+            Nv.Resumes.Remove(resume);
             Nv.SaveChanges();
             return RedirectToAction("HomeCustomer", "Login");
         }
@@ -274,10 +264,9 @@ namespace mywebproject.Controllers
         {
             if (Session["email"] == null) return RedirectToAction("signin", "Login");
             Database1Entities9 db = new Database1Entities9();
-            var result1 = db.Resumes;
-            Resume D = result1.FirstOrDefault(x => x.res_Id == id);
-            if (D == null) return HttpNotFound();
-            db.Resumes.Remove(D);
+            Resume resume = db.Resumes.FirstOrDefault(x => x.res_Id == id);
+            if (resume == null) return HttpNotFound();
+            db.Resumes.Remove(resume);
             db.SaveChanges();
             return RedirectToAction("Index", "home");
         }
@@ -290,8 +279,7 @@ namespace mywebproject.Controllers
         public ActionResult JobApplication()
         {
             Database1Entities9 db = new Database1Entities9();
-            var re1 = db.Products;
-            ViewBag.X = re1.ToList();
+            ViewBag.X = db.Products.ToList();
             return View();
         }
         //method for contact
@@ -313,7 +301,7 @@ namespace mywebproject.Controllers
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) add.Dispose();
+            if (disposing) database.Dispose();
             base.Dispose(disposing);
         }
 

@@ -8,9 +8,9 @@ namespace mywebproject.Controllers
     public class LoginController : Controller
     {
         private IUserRepository repo;
-        public LoginController(IUserRepository o)
+        public LoginController(IUserRepository repo)
         {
-            this.repo = o;
+            this.repo = repo;
         }
 
         //login
@@ -31,12 +31,9 @@ namespace mywebproject.Controllers
         public  ActionResult UserLogin(UserSign user)
         {
 
-            string t = user.Email;
-            string f = user.Password;
-            bool s = repo.userLogin(t, f);
-            if (s==true)
+            if (repo.userLogin(user.Email, user.Password))
             {
-                Session["email"] = t;
+                Session["email"] = user.Email;
                 DetailController.isLogin = true;
                 return RedirectToAction("HomeCustomer", "Login");
             }
@@ -46,12 +43,9 @@ namespace mywebproject.Controllers
         public ActionResult AdminLogin(EmpSign user)
         {
 
-            string t = user.Email;
-            string f = user.Password;
-            bool s = repo.adminLogin(t, f);
-            if (s == true)
+            if (repo.adminLogin(user.Email, user.Password))
             {
-                Session["admin"] = t;
+                Session["admin"] = user.Email;
                 return RedirectToAction("Index", "EX");
             }
             else

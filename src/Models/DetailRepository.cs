@@ -11,8 +11,7 @@ namespace mywebproject.Models
         {
             using (Database1Entities9 db = new Database1Entities9())
             {
-                Product car = db.Products.Find(tittle);
-                return car;
+                return db.Products.Find(tittle);
             }
         }
 
@@ -31,8 +30,7 @@ namespace mywebproject.Models
         {
             using (Database1Entities9 db = new Database1Entities9())
             {
-                Resume car = db.Resumes.Find(Convert.ToInt32(tittle));
-                return car;
+                return db.Resumes.Find(Convert.ToInt32(tittle));
             }
         }
 

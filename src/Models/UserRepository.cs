@@ -11,10 +11,10 @@ namespace mywebproject.Models
     {
         public bool userLogin(string Email, string Password)
         {
-            List<UserSign> l;
-            using (Database1Entities9 db = new Database1Entities9()) l = db.UserSigns.ToList();
+            List<UserSign> users;
+            using (Database1Entities9 db = new Database1Entities9()) users = db.UserSigns.ToList();
 
-            foreach (UserSign user in l)
+            foreach (UserSign user in users)
             {
 
                 if (user.Email.Equals(Email) && Crypto.VerifyHashedPassword(user.Password, Password ?? ""))
@@ -29,12 +29,12 @@ namespace mywebproject.Models
 
         public bool adminLogin(string Email, string Password)
         {
-            List<EmpSign> l;
-            using (Database1Entities9 db = new Database1Entities9()) l = db.EmpSigns.ToList<EmpSign>();
-            foreach (EmpSign user1 in l)
+            List<EmpSign> employers;
+            using (Database1Entities9 db = new Database1Entities9()) employers = db.EmpSigns.ToList();
+            foreach (EmpSign employer in employers)
             {
 
-                if (user1.Email.Equals(Email) && Crypto.VerifyHashedPassword(user1.Password, Password ?? ""))
+                if (employer.Email.Equals(Email) && Crypto.VerifyHashedPassword(employer.Password, Password ?? ""))
                 {
                     return true;
                 }
