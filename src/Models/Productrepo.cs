@@ -32,7 +32,7 @@ namespace mywebproject.Models
     {
         public List<Ad> getProductDetails(string tittle)
         {
-            using (Database1Entities5 d = new Database1Entities5())
+            using (Database1Entities9 d = new Database1Entities9())
             {
                 // The query runs inside ToList, before the context is disposed; results are
                 // detached Ad entities. Matching is exact; null tittle matches no rows.
