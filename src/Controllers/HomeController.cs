@@ -43,7 +43,7 @@ namespace mywebproject.Controllers
         public ActionResult ADD(HttpPostedFileBase file)
 
         {
-            string path1;
+            string fileName;
 
             // insertion operation
             Database1Entities9 Nv = new Database1Entities9();
@@ -76,11 +76,11 @@ namespace mywebproject.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 file = Request.Files[i];
-                path1 = Guid.NewGuid().ToString("N") + "_" + Path.GetFileName(file.FileName);
-                if (!new[] { ".pdf", ".doc", ".docx", ".odt", ".rtf", ".txt" }.Contains(Path.GetExtension(path1).ToLower()))
+                fileName = Guid.NewGuid().ToString("N") + "_" + Path.GetFileName(file.FileName);
+                if (!new[] { ".pdf", ".doc", ".docx", ".odt", ".rtf", ".txt" }.Contains(Path.GetExtension(fileName).ToLower()))
                     return new HttpStatusCodeResult(HttpStatusCode.UnsupportedMediaType);
-                string path = Server.MapPath("~/Files/" + path1);
-                RS.file = path1;
+                string path = Server.MapPath("~/Files/" + fileName);
+                RS.file = fileName;
                 file.SaveAs(path);
             }
 
